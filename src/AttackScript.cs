@@ -73,6 +73,7 @@ public class AttackScript : MonoBehaviour {
         if (AttackAnimationChange == 1)
         {
             anim.Play("attack1");
+            PlayerPrefs.SetString("ShakeCamera","StartShakerCamera");
         }
         yield return null;
     }
