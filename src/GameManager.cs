@@ -197,10 +197,11 @@ PlayerPrefs.SetInt("guishow",1);
 		ZombiValue.text = "Zombie: "+DamageManager.Kill.ToString()+" / "+ZombValues.ToString();
 		
 		// Only ReplyGameLevel and NextLevelLoaded set resumeTimer to 1. From then on this forces
-		// normal speed and muted audio every frame.
+		// normal speed and muted audio every frame, and drops the completion checks still pending.
 		if (resumeTimer <= 1f)
 		{
 			resumeTimer -= Time.deltaTime;
+			CancelInvoke();
 
 			Time.timeScale = 1f;
 			AudioListener.volume = 0f;

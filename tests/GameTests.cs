@@ -177,16 +177,17 @@ public class GameTests : GameTest
 		Play(1);
 		KillAll();
 		Run("wait 1.2", "GameManager Reply", "wait 2.4");
-		Assert.True(Shown("LoadingPanelImage"));
-		Run("wait 4");
+		Assert.True(Shown("LoadingPanelImage") && !Shown("lvelcmpltepnl"));
+		Assert.Equal(1, Time.timeScale);
+		Run("wait 0.2");
 		Assert.True(Shown("GameStartingBtn") && !Shown("LoadingPanelImage"));
 		Assert.Equal("Zombie: 0 / 4", Text("ZombiValue"));
 		Run("GameManager FirstStratingGame");
 		KillAll();
-		Run("wait 1.2", "GameManager nextbtn", "wait 5");
+		Run("wait 1.2", "GameManager nextbtn", "wait 2.2");
 		Assert.Equal("Level:2", Text("LevelNumber"));
 		Run("GameManager mainmenu", "wait 0.02", "MainMenuManager buttnAction play");
-		Assert.True(Shown("LevelBtn2") && !Shown("LevelLock2"));
+		Assert.True(Shown("LevelBtn2") && !Shown("LevelLock2") && Shown("LevelLock3"));
 	}
 
 	[Theory]

@@ -74,6 +74,10 @@ namespace UnityEngine
 			if (more) coroutines.Add((owner, routine, time + ((routine.Current as WaitForSeconds)?.seconds ?? 0), frame));
 		}
 
+		// The invokes pending on a script are its Delayed routines; its own coroutines run on.
+		internal static void CancelInvokes(MonoBehaviour owner) =>
+			coroutines.RemoveAll(c => c.owner == owner && c.routine.GetType().DeclaringType == typeof(MonoBehaviour));
+
 		// Calls a script's method of that name, private ones too; false when it has none.
 		internal static bool Call(Component target, string name, object arg = null)
 		{

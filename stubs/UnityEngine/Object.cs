@@ -203,6 +203,8 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time) => StartCoroutine(Delayed(methodName, time));
 
+		public void CancelInvoke() => Engine.CancelInvokes(this);
+
 		IEnumerator Delayed(string methodName, float time)
 		{
 			yield return new WaitForSeconds(time);
