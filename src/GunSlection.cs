@@ -15,7 +15,7 @@ public class GunSlection : MonoBehaviour {
 	/// <summary>
 	/// Kept within 1..4 by GunNext and GunPrevious.
 	/// </summary>
-	private int curentgun = 1;
+	private int currentgun = 1;
 
 	void Start ()
 	{
@@ -124,15 +124,15 @@ public class GunSlection : MonoBehaviour {
 	/// </summary>
 	public void GunNext()
 	{
-		if (curentgun < 4)
+		if (currentgun < totalgun)
 		{
-			curentgun ++;
-			gunlselections(curentgun);
+			currentgun ++;
+			gunlselections(currentgun);
 		}
 		else
 		{
-			curentgun = 4;
-			gunlselections(curentgun);
+			currentgun = totalgun;
+			gunlselections(currentgun);
 		}
 	}
 
@@ -141,16 +141,16 @@ public class GunSlection : MonoBehaviour {
 	/// </summary>
 	public void GunPrevious()
 	{
-		if (curentgun > 1)
+		if (currentgun > 1)
 		{
-			curentgun --;
-			 Debug.Log(curentgun);
-			gunlselections(curentgun);
+			currentgun --;
+			 Debug.Log(currentgun);
+			gunlselections(currentgun);
 		}
 		else
 		{
-			curentgun = 1;
-			gunlselections(curentgun);
+			currentgun = 1;
+			gunlselections(currentgun);
 		}
 	}
 	public void GamePlayScene()
