@@ -7,14 +7,14 @@ public class AttackScript : MonoBehaviour {
 	public static Transform Target;
 	private CharacterController controller;
 	private Animation anim;
-	private static GameObject CameraShakeing;
+	private static GameObject CameraShaking;
 		
-	private float attactRange = 15f;
+	private float attackRange = 15f;
 	private float movespeed = 0.5f;
 	private float Damping = 1;
 	private bool Running = true;
     private float AttackAnimationChange = 1f;
-	private int RunAnimtion = 1;
+	private int RunAnimation = 1;
 	
 	// Use this for initialization
 	void Start () {
@@ -28,17 +28,17 @@ public class AttackScript : MonoBehaviour {
 	
 		// An object tagged "Guns" must exist, or the .transform access below throws. It is looked
 		// up again every frame.
-		CameraShakeing = GameObject.FindWithTag("Player");
+		CameraShaking = GameObject.FindWithTag("Player");
 		Target = GameObject.FindWithTag("Guns").transform;
 
-		Distance = Vector3.Distance(Target.transform.position,transform.position);
+		Distance = Vector3.Distance(Target.position,transform.position);
 		
 		// The attack starts within 0.95 units, but running resumes only beyond 1. Between the two,
 		// Running keeps its last value, so the zombie does not toggle at one edge.
 		if (Distance <= 0.95f)
 		{
 			Running = false;
-			StartCoroutine(AttackAinmatinPly());
+			StartCoroutine(AttackAnimationPlay());
 		}
 		if (Distance > 1f)
 		{
@@ -50,7 +50,7 @@ public class AttackScript : MonoBehaviour {
 	}
 	
 	void LookAt(){
-			Quaternion rotation = Quaternion.LookRotation(Target.transform.position - transform.position);
+			Quaternion rotation = Quaternion.LookRotation(Target.position - transform.position);
 			// With Damping 1 the zombie turns a deltaTime share of the remaining angle each frame,
 			// e.g. about 1/60 at 60 fps.
 			transform.rotation = Quaternion.Slerp(transform.rotation,rotation,Time.deltaTime * 
@@ -59,7 +59,7 @@ public class AttackScript : MonoBehaviour {
 	
 	void RunForAttack()
 	{
-		if (Running == true)
+		if (Running)
 		{
 		transform.Translate(Vector3.forward * movespeed * Time.deltaTime);
 			
@@ -68,7 +68,7 @@ public class AttackScript : MonoBehaviour {
 		
 	}
 	
-	IEnumerator AttackAinmatinPly()
+	IEnumerator AttackAnimationPlay()
 	{
         if (AttackAnimationChange == 1)
         {
