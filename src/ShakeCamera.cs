@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class ShakeCamera : MonoBehaviour
 {
-    Vector3 OrignialPosition;
+    Vector3 OriginalPosition;
     public float ShakeDuration = 0.5f;
     public float shakeAmount = 0.7f;
     public float decreaseFactor = 1.0f;
@@ -13,7 +13,7 @@ public class ShakeCamera : MonoBehaviour
     }
     void OnEnable()
     {
-        OrignialPosition = transform.localPosition;
+        OriginalPosition = transform.localPosition;
     }
 
     // Update is called once per frame
@@ -21,21 +21,21 @@ public class ShakeCamera : MonoBehaviour
     {
         if (PlayerPrefs.GetString("ShakeCamera") == "StartShakerCamera")
         {
-            ShakeCamer();
+            Shake();
         }
     }
-    void ShakeCamer()
+    void Shake()
     {
         if (ShakeDuration > 0)
         {
-            transform.localPosition = OrignialPosition + Random.insideUnitSphere * shakeAmount;
+            transform.localPosition = OriginalPosition + Random.insideUnitSphere * shakeAmount;
 
             ShakeDuration -= Time.deltaTime * decreaseFactor;
         }
         else
         {
             ShakeDuration = 0f;
-            transform.localPosition = OrignialPosition;
+            transform.localPosition = OriginalPosition;
         }
     }
 }
