@@ -27,7 +27,7 @@ public class GameManager : MonoBehaviour
 	public GameObject PauseBtn,RadarMap;
 
 	private int levelNumber;
-	private int ZombValues;
+	private int ZombiesToKill;
 	public Text ZombiValue;
 	private static int gunInfoShow = 1;
 	
@@ -62,7 +62,7 @@ PlayerPrefs.SetInt("guishow",1);
 		paused = false;
 		StartingGame ();
 
-		// Level N needs 2N+2 kills, e.g. level 5 needs 12. The text here must match ZombValues in
+		// Level N needs 2N+2 kills, e.g. level 5 needs 12. The text here must match ZombiesToKill in
 		// Update.
 		if (PlayerPrefs.GetInt("level") == 1)
 		{
@@ -154,7 +154,7 @@ PlayerPrefs.SetInt("guishow",1);
 	void Update () {
 	
 		levelNumber = PlayerPrefs.GetInt ("level");
-		LevelNumber.text = "Level:" + (levelNumber).ToString();
+		LevelNumber.text = "Level:" + levelNumber.ToString();
 		
 		// Refreshed every frame. An empty array is what counts as the level being cleared.
 		enemies = GameObject.FindGameObjectsWithTag("Enemy");
@@ -164,37 +164,37 @@ PlayerPrefs.SetInt("guishow",1);
 
 		if (PlayerPrefs.GetInt("level") == 1)
 		{
-			ZombValues = 4;
+			ZombiesToKill = 4;
 		}
 		 if (PlayerPrefs.GetInt("level") == 2)
 		{
-			ZombValues = 6;
+			ZombiesToKill = 6;
 		} if (PlayerPrefs.GetInt("level") == 3)
 		{
-			ZombValues = 8;
+			ZombiesToKill = 8;
 		} if (PlayerPrefs.GetInt("level") == 4)
 		{
-			ZombValues = 10;
+			ZombiesToKill = 10;
 		} if (PlayerPrefs.GetInt("level") == 5)
 		{
-			ZombValues = 12;
+			ZombiesToKill = 12;
 		} if (PlayerPrefs.GetInt("level") == 6)
 		{
-			ZombValues = 14;
+			ZombiesToKill = 14;
 		} if (PlayerPrefs.GetInt("level") == 7)
 		{
-			ZombValues = 16;
+			ZombiesToKill = 16;
 		} if (PlayerPrefs.GetInt("level") == 8)
 		{
-			ZombValues = 18;
+			ZombiesToKill = 18;
 		}if (PlayerPrefs.GetInt("level") == 9)
 		{
-			ZombValues = 20;
+			ZombiesToKill = 20;
 		} if (PlayerPrefs.GetInt("level") == 10)
 		{
-			ZombValues = 22;
+			ZombiesToKill = 22;
 		}
-		ZombiValue.text = "Zombie: "+DamageManager.Kill.ToString()+" / "+ZombValues.ToString();
+		ZombiValue.text = "Zombie: "+DamageManager.Kill.ToString()+" / "+ZombiesToKill.ToString();
 		
 		// Only ReplyGameLevel and NextLevelLoaded set resumeTimer to 1. From then on this forces
 		// normal speed and muted audio every frame, and drops the completion checks still pending.
