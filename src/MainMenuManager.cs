@@ -48,27 +48,27 @@ public class MainMenuManager : MonoBehaviour
 		}
 		
 	}
-	public void buttnAction(string z)
+	public void buttnAction(string action)
 	{
-		if (z == "play")
+		if (action == "play")
 		{
 			mainmenu.SetActive (false);
 			levelslctionpanel.SetActive(true);			
             gunslectionpanel.SetActive(false);
 		}
-		if (z == "morefun") {
+		if (action == "morefun") {
 			Application.OpenURL ("https://store.example/developer?id=example-studio");
 		}
-		if (z == "rateus") {
+		if (action == "rateus") {
 			Application.OpenURL ("https://store.example/apps/details?id=com.example.shooter");
 		}
-		if (z == "exit")
+		if (action == "exit")
         {
            
 			Application.Quit ();
             
         }
-		if (z == "backmain")
+		if (action == "backmain")
 		{
 			mainmenu.SetActive (true);
 			levelslctionpanel.SetActive(false);
@@ -79,7 +79,7 @@ public class MainMenuManager : MonoBehaviour
 
 		    }
 		}
-		if (z == "backlevel")
+		if (action == "backlevel")
 		{
 			mainmenu.SetActive (false);
 			levelslctionpanel.SetActive(true);
@@ -93,7 +93,7 @@ public class MainMenuManager : MonoBehaviour
 
 			}
 		}
-		if (z == "soundbtn") 
+		if (action == "soundbtn") 
 		{
 			if (PlayerPrefs.GetInt ("sound") == 1) 
 			{
@@ -105,9 +105,9 @@ public class MainMenuManager : MonoBehaviour
 			}
 		}
 	}
-	public void Levelslect(int levels)
+	public void Levelslect(int level)
 	{
-		PlayerPrefs.SetInt ("level", levels);
+		PlayerPrefs.SetInt ("level", level);
 		levelslctionpanel.SetActive(false);
 		Guns.SetActive (true);
 		Guns.GetComponent<GunSlection> ().gunlselections (1);
