@@ -8,8 +8,8 @@ public class InputSlectionDevice : MonoBehaviour {
 
 	void Start () {
 		
-		editorInput = this.gameObject.GetComponent<FPSInputController>();
-		mobileInput = this.gameObject.GetComponent<FPSInputControllerMobile>();
+		editorInput = GetComponent<FPSInputController>();
+		mobileInput = GetComponent<FPSInputControllerMobile>();
 		
 		// Only iPhone and Android players get touch input. Everything else, including the editor,
 		// gets FPSInputController.
