@@ -21,7 +21,7 @@ public class LevelManger : MonoBehaviour
     int DainaAssigen;
     public GameObject[] clonelevel;
     public Vector3 PlayerRotationobj; 
-    int AfterAssigen;
+    int LaterSpawns;
     public static GameObject[] EnemyAttackScript;
     int AssigenDaniaAfter = 1;
     int PlayerPositonAssigenEnviroment;
@@ -48,7 +48,7 @@ public class LevelManger : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        AfterAssigen = 0;
+        LaterSpawns = 0;
         assignlevel = PlayerPrefs.GetInt("level");
         switch (assignlevel)
         {
@@ -163,454 +163,454 @@ public class LevelManger : MonoBehaviour
       
         if (assignlevel == 2)
         {
-            if (Enemys.Length <= 3 && AfterAssigen <= 2)
+            if (Enemys.Length <= 3 && LaterSpawns <= 2)
             {
                 if (PlayerRotationobj.y >= 120f && PlayerRotationobj.y <= 135f && ConfirmSpawn3 == 1)
                 {
                     Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[6].transform.position, Quaternion.identity);
                     ConfirmSpawn3--;
-                    AfterAssigen++;
+                    LaterSpawns++;
                 }
                 if (PlayerRotationobj.y >= 250f && ConfirmSpawn4 == 1)
                 {
                     Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[5].transform.position, Quaternion.identity);
                     ConfirmSpawn4--;
-                    AfterAssigen++;
+                    LaterSpawns++;
                 }
             }
         }
-        if (assignlevel == 3 && Enemys.Length <= 4 && AfterAssigen <= 3)
+        if (assignlevel == 3 && Enemys.Length <= 4 && LaterSpawns <= 3)
         {
             if (PlayerRotationobj.y >= 295f && ConfirmSpawn2 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[7].transform.position, Quaternion.identity);
                 ConfirmSpawn2--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y <= 166f && ConfirmSpawn3 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[8].transform.position, Quaternion.identity);
                 ConfirmSpawn3--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 170f && ConfirmSpawn6 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[9].transform.position, Quaternion.identity);
                 ConfirmSpawn6--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
 
 
         }
-        if (assignlevel == 4 && Enemys.Length <= 4 && AfterAssigen <= 4)
+        if (assignlevel == 4 && Enemys.Length <= 4 && LaterSpawns <= 4)
         {
             if (PlayerRotationobj.y >= 280f && ConfirmSpawn1 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[4].transform.position, Quaternion.identity);
                 ConfirmSpawn1--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y <= 17f && ConfirmSpawn2 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[7].transform.position, Quaternion.identity);
                 ConfirmSpawn2--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 120f && PlayerRotationobj.y <= 135f && ConfirmSpawn3 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[6].transform.position, Quaternion.identity);
                 ConfirmSpawn3--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 250f && ConfirmSpawn4 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[5].transform.position, Quaternion.identity);
                 ConfirmSpawn4--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
         }
 
-        if (assignlevel == 5 && Enemys.Length <= 4 && AfterAssigen <= 7)
+        if (assignlevel == 5 && Enemys.Length <= 4 && LaterSpawns <= 7)
         {
             if (PlayerRotationobj.y >= 290f && ConfirmSpawn1 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[6].transform.position, Quaternion.identity);
                 ConfirmSpawn1--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 295f && ConfirmSpawn2 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[7].transform.position, Quaternion.identity);
                 ConfirmSpawn2--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y <= 166f && ConfirmSpawn3 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[8].transform.position, Quaternion.identity);
                 ConfirmSpawn3--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y <= 180f && ConfirmSpawn4 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[5].transform.position, Quaternion.identity);
                 ConfirmSpawn4--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 310f && ConfirmSpawn5 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[4].transform.position, Quaternion.identity);
                 ConfirmSpawn5--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 170f && ConfirmSpawn6 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[9].transform.position, Quaternion.identity);
                 ConfirmSpawn6--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 173f && ConfirmSpawn7 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[9].transform.position, Quaternion.identity);
                 ConfirmSpawn7--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
         }
 
-        if (assignlevel == 6 && Enemys.Length <= 4 && AfterAssigen <= 7)
+        if (assignlevel == 6 && Enemys.Length <= 4 && LaterSpawns <= 7)
         {
             if (PlayerRotationobj.y >= 280f && ConfirmSpawn1 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[4].transform.position, Quaternion.identity);
                 ConfirmSpawn1--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y <= 17f && ConfirmSpawn2 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[7].transform.position, Quaternion.identity);
                 ConfirmSpawn2--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 120f && PlayerRotationobj.y <= 135f && ConfirmSpawn3 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[6].transform.position, Quaternion.identity);
                 ConfirmSpawn3--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
            if (PlayerRotationobj.y >= 250f && ConfirmSpawn4 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[5].transform.position, Quaternion.identity);
                 ConfirmSpawn4--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 250f && ConfirmSpawn5 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[8].transform.position, Quaternion.identity);
                 ConfirmSpawn5--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 250f && ConfirmSpawn6 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[9].transform.position, Quaternion.identity);
                 ConfirmSpawn6--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
 
             if (PlayerRotationobj.y >= 280f && ConfirmSpawn7 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[10].transform.position, Quaternion.identity);
                 ConfirmSpawn7--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
         }
 
-        if (assignlevel == 7 && Enemys.Length <= 4 && AfterAssigen <= 8)
+        if (assignlevel == 7 && Enemys.Length <= 4 && LaterSpawns <= 8)
         {
             if (PlayerRotationobj.y >= 290f && ConfirmSpawn1 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[6].transform.position, Quaternion.identity);
                 ConfirmSpawn1--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 295f && ConfirmSpawn2 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[7].transform.position, Quaternion.identity);
                 ConfirmSpawn2--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y <= 166f && ConfirmSpawn3 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[8].transform.position, Quaternion.identity);
                 ConfirmSpawn3--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y <= 180f && ConfirmSpawn4 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[5].transform.position, Quaternion.identity);
                 ConfirmSpawn4--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 310f && ConfirmSpawn5 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[4].transform.position, Quaternion.identity);
                 ConfirmSpawn5--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 174f && ConfirmSpawn6 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[9].transform.position, Quaternion.identity);
                 ConfirmSpawn6--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 290f && ConfirmSpawn7 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[6].transform.position, Quaternion.identity);
                 ConfirmSpawn7--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 295f && ConfirmSpawn8 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[7].transform.position, Quaternion.identity);
                 ConfirmSpawn8--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
         }
 
-        if (assignlevel == 8 && Enemys.Length <= 4 && AfterAssigen <= 11)
+        if (assignlevel == 8 && Enemys.Length <= 4 && LaterSpawns <= 11)
         {
             if (PlayerRotationobj.y >= 280f && ConfirmSpawn1 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[4].transform.position, Quaternion.identity);
                 ConfirmSpawn1--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y <= 17f && ConfirmSpawn2 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[7].transform.position, Quaternion.identity);
                 ConfirmSpawn2--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 120f && PlayerRotationobj.y <= 135f && ConfirmSpawn3 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[6].transform.position, Quaternion.identity);
                 ConfirmSpawn3--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 250f && ConfirmSpawn4 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[5].transform.position, Quaternion.identity);
                 ConfirmSpawn4--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 250f && ConfirmSpawn5 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[8].transform.position, Quaternion.identity);
                 ConfirmSpawn5--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 250f && ConfirmSpawn6 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[9].transform.position, Quaternion.identity);
                 ConfirmSpawn6--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
 
             if (PlayerRotationobj.y >= 280f && ConfirmSpawn7 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[10].transform.position, Quaternion.identity);
                 ConfirmSpawn7--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
 
             if (PlayerRotationobj.y >= 280f && ConfirmSpawn8 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[1].transform.position, Quaternion.identity);
                 ConfirmSpawn8--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 120f && PlayerRotationobj.y <= 135f && ConfirmSpawn9 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[0].transform.position, Quaternion.identity);
                 ConfirmSpawn9--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 250f && ConfirmSpawn10 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[2].transform.position, Quaternion.identity);
                 ConfirmSpawn10--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 120f && PlayerRotationobj.y <= 135f && ConfirmSpawn11 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[3].transform.position, Quaternion.identity);
                 ConfirmSpawn11--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
         }
 
-        if (assignlevel == 9 && Enemys.Length <= 4 && AfterAssigen <= 13)
+        if (assignlevel == 9 && Enemys.Length <= 4 && LaterSpawns <= 13)
         {
             if (PlayerRotationobj.y >= 290f && ConfirmSpawn1 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[6].transform.position, Quaternion.identity);
                 ConfirmSpawn1--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 295f && ConfirmSpawn2 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[7].transform.position, Quaternion.identity);
                 ConfirmSpawn2--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y <= 166f && ConfirmSpawn3 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[8].transform.position, Quaternion.identity);
                 ConfirmSpawn3--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y <= 180f && ConfirmSpawn4 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[5].transform.position, Quaternion.identity);
                 ConfirmSpawn4--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 310f && ConfirmSpawn5 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[4].transform.position, Quaternion.identity);
                 ConfirmSpawn5--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 174f && ConfirmSpawn6 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[9].transform.position, Quaternion.identity);
                 ConfirmSpawn6--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 290f && ConfirmSpawn7 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[0].transform.position, Quaternion.identity);
                 ConfirmSpawn7--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y <= 166f && ConfirmSpawn8 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[1].transform.position, Quaternion.identity);
                 ConfirmSpawn8--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y <= 180f && ConfirmSpawn9 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[2].transform.position, Quaternion.identity);
                 ConfirmSpawn9--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 290f && ConfirmSpawn10 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[3].transform.position, Quaternion.identity);
                 ConfirmSpawn10--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 312f && ConfirmSpawn11 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[4].transform.position, Quaternion.identity);
                 ConfirmSpawn11--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 295f && ConfirmSpawn12 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[6].transform.position, Quaternion.identity);
                 ConfirmSpawn12--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 298f && ConfirmSpawn13 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion1[7].transform.position, Quaternion.identity);
                 ConfirmSpawn13--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
         }
 
-        if (assignlevel == 10 && Enemys.Length <= 4 && AfterAssigen <= 13)
+        if (assignlevel == 10 && Enemys.Length <= 4 && LaterSpawns <= 13)
         {
             if (PlayerRotationobj.y >= 280f && ConfirmSpawn1 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[4].transform.position, Quaternion.identity);
                 ConfirmSpawn1--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y <= 17f && ConfirmSpawn2 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[7].transform.position, Quaternion.identity);
                 ConfirmSpawn2--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 120f && PlayerRotationobj.y <= 135f && ConfirmSpawn3 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[6].transform.position, Quaternion.identity);
                 ConfirmSpawn3--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 250f && ConfirmSpawn4 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[5].transform.position, Quaternion.identity);
                 ConfirmSpawn4--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 250f && ConfirmSpawn5 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[8].transform.position, Quaternion.identity);
                 ConfirmSpawn5--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 250f && ConfirmSpawn6 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[9].transform.position, Quaternion.identity);
                 ConfirmSpawn6--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
 
             if (PlayerRotationobj.y >= 280f && ConfirmSpawn7 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[10].transform.position, Quaternion.identity);
                 ConfirmSpawn7--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
 
             if (PlayerRotationobj.y >= 280f && ConfirmSpawn8 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[1].transform.position, Quaternion.identity);
                 ConfirmSpawn8--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 120f && PlayerRotationobj.y <= 135f && ConfirmSpawn9 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[0].transform.position, Quaternion.identity);
                 ConfirmSpawn9--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 250f && ConfirmSpawn10 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[2].transform.position, Quaternion.identity);
                 ConfirmSpawn10--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 120f && PlayerRotationobj.y <= 135f && ConfirmSpawn11 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[3].transform.position, Quaternion.identity);
                 ConfirmSpawn11--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
             if (PlayerRotationobj.y >= 282f && ConfirmSpawn12 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[4].transform.position, Quaternion.identity);
                 ConfirmSpawn12--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
 
             if (PlayerRotationobj.y >= 252f && ConfirmSpawn13 == 1)
             {
                 Instantiate(Dania[DainaAssigen], DainaEnviromentPostion2[5].transform.position, Quaternion.identity);
                 ConfirmSpawn13--;
-                AfterAssigen++;
+                LaterSpawns++;
             }
         }
     }
