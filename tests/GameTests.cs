@@ -21,7 +21,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void G1_LevelStart()
+	public void LevelStart()
 	{
 		Run("MainMenuManager Levelslect 3", "Guns GamePlayScene", "wait 0.1");
 		Assert.Equal(0, Time.timeScale);
@@ -36,7 +36,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void G1_GunUnlockedInfoAtLevelThreeReachedByNext()
+	public void GunUnlockedInfoAtLevelThreeReachedByNext()
 	{
 		Play(1);
 		KillAll();
@@ -48,7 +48,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void G2_MoreZombiesAsThePlayerLooksAround()
+	public void MoreZombiesAsThePlayerLooksAround()
 	{
 		Play(2);
 		Run("look 125", "wait 0.1");
@@ -73,7 +73,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void G3_ZombiesHuntAndTheCameraShakes()
+	public void ZombiesHuntAndTheCameraShakes()
 	{
 		Play(1);
 		var camera = GameObject.Find("FPSCamera").transform;
@@ -90,7 +90,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void G4_Shooting()
+	public void Shooting()
 	{
 		Play(1);
 		var zombie = Zombies[0];
@@ -109,7 +109,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void G5_HurtAndGameOver()
+	public void HurtAndGameOver()
 	{
 		Play(1);
 		var health = GameObject.FindWithTag("PlayerHealth").GetComponent<Slider>();
@@ -131,7 +131,7 @@ public class GameTests : GameTest
 
 	// Level 2 looked at from heading 0 brings no extra zombies: clearing its first four clears it.
 	[Fact]
-	public void G6_LevelCleared()
+	public void LevelCleared()
 	{
 		Play(2);
 		KillAll();
@@ -146,7 +146,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void G6_LevelTenShowsTheFinalPanel()
+	public void LevelTenShowsTheFinalPanel()
 	{
 		Play(10);
 		KillAll();
@@ -157,7 +157,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void G7_Pause()
+	public void Pause()
 	{
 		PlayerPrefs.SetInt("sound", 1);
 		Play(1);
@@ -172,7 +172,7 @@ public class GameTests : GameTest
 	}
 
 	[Fact]
-	public void G8_AfterALevel()
+	public void AfterALevel()
 	{
 		Play(1);
 		KillAll();
@@ -193,7 +193,7 @@ public class GameTests : GameTest
 	[Theory]
 	[InlineData(RuntimePlatform.Android, false)]
 	[InlineData(RuntimePlatform.LinuxPlayer, true)]
-	public void G9_InputChoice(RuntimePlatform platform, bool desktopInput)
+	public void InputChoice(RuntimePlatform platform, bool desktopInput)
 	{
 		Application.platform = platform;
 		Play(1);

@@ -4,7 +4,7 @@ using Xunit;
 public class MenuTests : GameTest
 {
 	[Fact]
-	public void M1_SoundOnOff()
+	public void SoundOnOff()
 	{
 		Assert.True(Shown("Soundoff") && !Shown("SoundOn"));
 		Assert.Equal(0, AudioListener.volume);
@@ -18,7 +18,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M2_MenuButtons()
+	public void MenuButtons()
 	{
 		Run("MainMenuManager buttnAction play");
 		Assert.True(Shown("levelslctionpanel") && !Shown("mainmenu"));
@@ -35,7 +35,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M3_LevelListFromSavedProgress()
+	public void LevelListFromSavedProgress()
 	{
 		PlayerPrefs.SetInt("levelunlock2", 1);
 		PlayerPrefs.SetInt("levelunlock3", 1);
@@ -46,7 +46,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M4_LevelChoice()
+	public void LevelChoice()
 	{
 		Run("MainMenuManager buttnAction play", "MainMenuManager Levelslect 3");
 		Assert.Equal(3, PlayerPrefs.GetInt("level"));
@@ -55,7 +55,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M5_GunChoice()
+	public void GunChoice()
 	{
 		Run("MainMenuManager Levelslect 1", "Guns GunPrevious");
 		Assert.True(Shown("Gun1"));
@@ -71,7 +71,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M5_GunUnlockedOnlyByItsLevels()
+	public void GunUnlockedOnlyByItsLevels()
 	{
 		PlayerPrefs.SetInt("levelunlock3", 1);
 		Run("MainMenuManager Levelslect 1", "Guns GunNext");
@@ -81,7 +81,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M6_LockedGunPlayButton()
+	public void LockedGunPlayButton()
 	{
 		Run("MainMenuManager Levelslect 1", "Guns GunNext", "Guns ShowLockPanel");
 		Assert.True(Shown("LockPanel") && !Shown("HideBtnLockPnl"));
@@ -95,14 +95,14 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M7_GunModelTurn()
+	public void GunModelTurn()
 	{
 		Run("MainMenuManager Levelslect 1", "drag 1 0");
 		Assert.Equal(340, GameObject.Find("Gun1").transform.rotation.eulerAngles.y, 2);
 	}
 
 	[Fact]
-	public void M8_Play()
+	public void PlayLoadsTheGame()
 	{
 		Run("MainMenuManager Levelslect 1", "Guns GamePlayScene");
 		Assert.True(Shown("LoadingPnl"));
